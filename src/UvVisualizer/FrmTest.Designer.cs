@@ -16,6 +16,10 @@ namespace UvVisualizer
         private System.Windows.Forms.ColumnHeader colID;
         private System.Windows.Forms.ColumnHeader colField;
         private System.Windows.Forms.ListView lvwDict;
+        private System.Windows.Forms.TextBox txtInput;
+        private System.Windows.Forms.Button btnSearchFile;
+        private System.Windows.Forms.Button btnSampleData;
+        private System.Windows.Forms.Button btnFormat;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -48,11 +52,19 @@ namespace UvVisualizer
             this.lvwDict = new System.Windows.Forms.ListView();
             this.colID = new System.Windows.Forms.ColumnHeader();
             this.colField = new System.Windows.Forms.ColumnHeader();
+            this.txtInput = new System.Windows.Forms.TextBox();
+            this.btnSearchFile = new System.Windows.Forms.Button();
+            this.btnSampleData = new System.Windows.Forms.Button();
+            this.btnFormat = new System.Windows.Forms.Button();
             this.grpCommand.SuspendLayout();
             this.SuspendLayout();
             // 
             // grpCommand
             // 
+            this.grpCommand.Controls.Add(this.btnFormat);
+            this.grpCommand.Controls.Add(this.btnSampleData);
+            this.grpCommand.Controls.Add(this.btnSearchFile);
+            this.grpCommand.Controls.Add(this.txtInput);
             this.grpCommand.Controls.Add(this.btnDICT);
             this.grpCommand.Controls.Add(this.btnGetList);
             this.grpCommand.Controls.Add(this.btnConnect);
@@ -126,6 +138,43 @@ namespace UvVisualizer
             this.btnDICT.UseVisualStyleBackColor = true;
             this.btnDICT.Click += new System.EventHandler(this.btnDICT_Click);
             // 
+            // txtInput
+            // 
+            this.txtInput.Location = new System.Drawing.Point(25, 173);
+            this.txtInput.Name = "txtInput";
+            this.txtInput.Size = new System.Drawing.Size(105, 21);
+            this.txtInput.TabIndex = 5;
+            // 
+            // btnSearchFile
+            // 
+            this.btnSearchFile.Location = new System.Drawing.Point(25, 200);
+            this.btnSearchFile.Name = "btnSearchFile";
+            this.btnSearchFile.Size = new System.Drawing.Size(105, 23);
+            this.btnSearchFile.TabIndex = 6;
+            this.btnSearchFile.Text = "Search File";
+            this.btnSearchFile.UseVisualStyleBackColor = true;
+            this.btnSearchFile.Click += new System.EventHandler(this.btnSearchFile_Click);
+            // 
+            // btnSampleData
+            // 
+            this.btnSampleData.Location = new System.Drawing.Point(25, 229);
+            this.btnSampleData.Name = "btnSampleData";
+            this.btnSampleData.Size = new System.Drawing.Size(105, 23);
+            this.btnSampleData.TabIndex = 7;
+            this.btnSampleData.Text = "Sample Data";
+            this.btnSampleData.UseVisualStyleBackColor = true;
+            this.btnSampleData.Click += new System.EventHandler(this.btnSampleData_Click);
+            // 
+            // btnFormat
+            // 
+            this.btnFormat.Location = new System.Drawing.Point(25, 258);
+            this.btnFormat.Name = "btnFormat";
+            this.btnFormat.Size = new System.Drawing.Size(105, 23);
+            this.btnFormat.TabIndex = 8;
+            this.btnFormat.Text = "Format";
+            this.btnFormat.UseVisualStyleBackColor = true;
+            this.btnFormat.Click += new System.EventHandler(this.btnFormat_Click);
+            // 
             // lvwDict
             // 
             this.lvwDict.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
@@ -167,6 +216,7 @@ namespace UvVisualizer
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "FrmTest";
             this.grpCommand.ResumeLayout(false);
+            this.grpCommand.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 

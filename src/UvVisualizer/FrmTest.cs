@@ -165,10 +165,75 @@ namespace UvVisualizer
             }
         }
 
+        private void btnSearchFile_Click(object sender, EventArgs e)
+        {
+            Universe uni = ConnectUniverse();
+            if (uni == null) return;
+
+            foreach (string name in uni.SearchFile(txtInput.Text))
+            {
+                AddText(name);
+
+                VocInfo vi = uni.GetVOCInfo(name);
+                AddText("\t" + (vi.err ? uni.Message : "VOC : " + vi.f1 + ", " + vi.f2 + ", " + vi.f3));
+
+                FileInfo fi = uni.GetFileInfo(name);
+                AddText("\t" + (fi.err ? uni.Message : "File : " + fi.name + ", type " + fi.type + ", status " + fi.status + ", encryption " + fi.encType));
+            }
+
+            uni.Disconnect();
+        }
+
+        private void btnSampleData_Click(object sender, EventArgs e)
+        {
+            Universe uni = ConnectUniverse();
+            if (uni == null) return;
+
+            DataTable dt = uni.GetSampleData(txtInput.Text, 10);
+            if (dt == null)
+            {
+                AddText("No data : " + txtInput.Text);
+            }
+            else
+            {
+                foreach (DataRow dtr in dt.Rows)
+                {
+                    AddText(String.Join("\t", dtr.ItemArray.Select(o => String.Join(", ", uni.ToMultiValue(o.ToString())))).TrimEnd('\t'));
+                }
+            }
+
+            uni.Disconnect();
+        }
+
+        private void btnFormat_Click(object sender, EventArgs e)
+        {
+            Universe uni = ConnectUniverse();
+            if (uni == null) return;
+
+            AddText("Date : " + uni.ToDate(txtInput.Text));
+            AddText("Time : " + uni.ToTime(txtInput.Text));
+            AddText("Number : " + uni.ToNumber(txtInput.Text, 2));
+
+            uni.Disconnect();
+        }
+
         #endregion
 
 
         #region Misc
+
+        private Universe ConnectUniverse()
+        {
+            Universe uni = new Universe();
+
+            if (uni.Connect("localhost", 31438, @"E:\UvAcc\loginsM\", "uvuser", "<password>") == false)
+            {
+                AddText(uni.Message);
+                return null;
+            }
+
+            return uni;
+        }
 
         private void AddText()
         {
