@@ -25,8 +25,6 @@ namespace IBMU2.UODOTNET
 
         public void SelectAlternateKey(UniFile file, string index)
         {
-            if (index != "@ID")
-                throw new Exception("No index " + index + " on " + file.FileName);
             Load(file.Keys().OrderBy(k => k, StringComparer.Ordinal));
         }
 
