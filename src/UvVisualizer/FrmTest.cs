@@ -55,6 +55,12 @@ namespace UvVisualizer
 
         private void btnResponse_Click(object sender, EventArgs e)
         {
+            if (uv == null)
+            {
+                AddText("Not connected");
+                return;
+            }
+
             UniCommand cmd = null;
             try
             {
@@ -97,6 +103,12 @@ namespace UvVisualizer
 
         private void btnGetList_Click(object sender, EventArgs e)
         {
+            if (uv == null)
+            {
+                AddText("Not connected");
+                return;
+            }
+
             UniSelectList usl = uv.CreateUniSelectList(0);
 
             try
@@ -116,6 +128,10 @@ namespace UvVisualizer
                     id = usl.Next();
                 }
             }
+            catch
+            {
+                AddText("Get List failed");
+            }
             finally
             {
                 if (usl != null) usl.Dispose();
@@ -124,6 +140,12 @@ namespace UvVisualizer
 
         private void btnDICT_Click(object sender, EventArgs e)
         {
+            if (uv == null)
+            {
+                AddText("Not connected");
+                return;
+            }
+
             ListViewItem lvwItem;
             UniDictionary ud = uv.CreateUniDictionary("MT.MAIN");
             

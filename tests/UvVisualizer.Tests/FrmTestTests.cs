@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -63,6 +64,8 @@ namespace UvVisualizer.Tests
         [Fact]
         public void Response_SelectsMkFilesAndSavesList()
         {
+            Assert.Contains("Not connected", Click("btnResponse"));
+
             string text = Click("btnConnect", "btnResponse");
             Assert.Contains("2 record(s) selected", text);
             Assert.Contains("Sts : 0" + Environment.NewLine + "Cnt : 2", text);
@@ -72,6 +75,12 @@ namespace UvVisualizer.Tests
         [Fact]
         public void GetList_PrintsSavedKeysNumbered()
         {
+            Assert.Contains("Not connected", Click("btnGetList"));
+
+            string list = Environment.GetEnvironmentVariable("UVSERVER_ROOT") + "/UvAcc/loginsM/&SAVEDLISTS&/MY.LIST000";
+            if (File.Exists(list)) File.Delete(list);
+            Assert.Contains("Get List failed", Click("btnConnect", "btnGetList"));
+
             string text = Click("btnConnect", "btnResponse", "btnGetList");
             Assert.Contains("1\tID : MK.CUST" + Environment.NewLine + "2\tID : MK.ITEM", text);
         }
@@ -79,6 +88,8 @@ namespace UvVisualizer.Tests
         [Fact]
         public void Dict_ListsItemsWithFieldNumbers()
         {
+            Assert.Contains("Not connected", Click("btnDICT"));
+
             string text = Click("btnConnect", "btnDICT");
             ListView lvw = Find<ListView>("lvwDict");
             Assert.Equal(5, lvw.Items.Count);
