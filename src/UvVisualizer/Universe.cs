@@ -106,7 +106,6 @@ namespace UvVisualizer
             {
                 UniFile ufh = uvs.CreateUniFile("VOC");
 
-                int cnt = 0;
                 string key = "";
 
                 using (UniSelectList usl = uvs.CreateUniSelectList(0))
@@ -119,7 +118,6 @@ namespace UvVisualizer
                         if (key.Contains(filename) == true)
                         {
                             ret.Add(key);
-                            cnt++;
                         }
 
                         key = usl.Next();
