@@ -199,7 +199,7 @@ namespace UvVisualizer
 
                 DataRow dtr;
 
-                int max2 = 0;
+                int maxFieldCount = 0;
                 int cnt = 1;
 
                 UniSelectList usl;
@@ -220,39 +220,37 @@ namespace UvVisualizer
 
                             UniDynArray ida = ufh.Read(key);
 
-                            int max1;
+                            int fieldCount;
 
                             if (cnt == 1)
                             {
-                                max1 = ida.Count();
+                                fieldCount = ida.Count();
 
-                                for (int i = 0; i < (max1 + 20); i++)
+                                for (int i = 0; i < (fieldCount + 20); i++)
                                 {
                                     dt.Columns.Add();
                                 }
 
-                                max2 = max1;
+                                maxFieldCount = fieldCount;
                             }
                             else
                             {
-                                max1 = ida.Count();
+                                fieldCount = ida.Count();
 
-                                if (max1 > max2)
+                                if (fieldCount > maxFieldCount)
                                 {
-                                    int max3 = (max1 - max2);
-
-                                    for (int i = 0; i < max3; i++)
+                                    for (int i = 0; i < (fieldCount - maxFieldCount); i++)
                                     {
                                         dt.Columns.Add();
                                     }
 
-                                    max2 = max1;
+                                    maxFieldCount = fieldCount;
                                 }
                             }
 
                             dtr[0] = key;
 
-                            for (int i = 1; i <= max1; i++)
+                            for (int i = 1; i <= fieldCount; i++)
                             {
                                 dtr[i] = ida.Extract(i).StringValue;
                             }
